@@ -1,0 +1,29 @@
+using DeepCloneExample;
+using NUnit.Framework;
+
+namespace DeepCloneExampleUnitTests
+{
+    /// <summary>
+    /// Inherits the shared identity and byte-stream tests, run against the owner returned by
+    /// GetCloneableObject.
+    /// </summary>
+    [TestFixture]
+    public class CatOwnerTests : IDeepCloneableTests<CatOwner>
+    {
+        protected override CatOwner GetCloneableObject()
+        {
+            return new CatOwner("Danny", 23);
+        }
+
+        [Test]
+        public void DeepClone_CatOwnerClone_ClonesCatOwnerName()
+        {
+            var originalOwner = new CatOwner("Mr. Biscuits", 38);
+
+            var catsNewOwner = originalOwner.DeepClone();
+
+            // Passes only if the clone holds its own name string, not the original's reference.
+            Assert.False(ReferenceEquals(originalOwner.Name, catsNewOwner.Name));
+        }
+    }
+}
