@@ -1,3 +1,4 @@
+using System;
 using DeepCloneExample;
 using NUnit.Framework;
 
@@ -24,6 +25,12 @@ namespace DeepCloneExampleUnitTests
 
             // Passes only if the clone holds its own name string, not the original's reference.
             Assert.False(ReferenceEquals(originalOwner.Name, catsNewOwner.Name));
+        }
+
+        [Test]
+        public void Constructor_MissingName_ThrowsArgumentNullException()
+        {
+            Assert.Throws<ArgumentNullException>(() => new CatOwner("", 23));
         }
     }
 }

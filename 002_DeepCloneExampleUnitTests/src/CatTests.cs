@@ -1,3 +1,4 @@
+using System;
 using DeepCloneExample;
 using NSubstitute;
 using NUnit.Framework;
@@ -39,6 +40,25 @@ namespace DeepCloneExampleUnitTests
 
 
             Assert.False(ReferenceEquals(originalCat.Name, clonedCat.Name));
+        }
+
+        [Test]
+        public void Equals_DifferentOwnerOrNull_ReturnsFalse()
+        {
+            var cat = new Cat(new CatOwner("Danny", 23), "Dr. Piddles", 4);
+            var otherOwnersCat = new Cat(new CatOwner("NotDanny", 9), "Dr. Piddles", 4);
+
+            Assert.False(cat.Equals(otherOwnersCat));
+            Assert.False(cat.Equals(null));
+        }
+
+        [Test]
+        public void Constructor_MissingOwnerOrName_ThrowsArgumentNullException()
+        {
+            var catOwner = new CatOwner("Danny", 23);
+
+            Assert.Throws<ArgumentNullException>(() => new Cat(null, "Dr. Piddles", 4));
+            Assert.Throws<ArgumentNullException>(() => new Cat(catOwner, "", 4));
         }
     }
 }

@@ -40,6 +40,17 @@ namespace DeepCloneExampleUnitTests
             Assert.AreEqual(originalObjectByteStream, clonedObjectByteStream);
         }
 
+        [Test]
+        public void DeepClone_ClonedObject_EqualsOriginalWithSameHashCode()
+        {
+            var originalObject = GetCloneableObject();
+
+            var clonedObject = originalObject.DeepClone();
+
+            Assert.AreEqual(originalObject, clonedObject);
+            Assert.AreEqual(originalObject.GetHashCode(), clonedObject.GetHashCode());
+        }
+
         private byte[] SerializeObjectToByteArray(T value)
         {
             var bf = new BinaryFormatter();
