@@ -11,7 +11,7 @@ namespace DeepCloneExample
 
         //----------------------------------------------------------------------
 
-        public Cat(CatOwner catOwner, string name, int number)
+        public Cat(CatOwner catOwner, string name, int age)
         {
             if (catOwner == null)
                 throw new ArgumentNullException(nameof(catOwner));
@@ -21,7 +21,7 @@ namespace DeepCloneExample
 
             CatOwner = catOwner;
             Name = name;
-            Age = number;
+            Age = age;
         }
 
         protected Cat(Cat cat)

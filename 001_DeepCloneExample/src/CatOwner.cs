@@ -10,13 +10,13 @@ namespace DeepCloneExample
 
         //----------------------------------------------------------------------
 
-        public CatOwner(string name, int number)
+        public CatOwner(string name, int age)
         {
             if (string.IsNullOrEmpty(name))
                 throw new ArgumentNullException(nameof(name));
 
             Name = name;
-            Age = number;
+            Age = age;
         }
 
         protected CatOwner(CatOwner catOwner)
