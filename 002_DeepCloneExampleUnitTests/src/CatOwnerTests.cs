@@ -21,10 +21,10 @@ namespace DeepCloneExampleUnitTests
         {
             var originalOwner = new CatOwner("Mr. Biscuits", 38);
 
-            var catsNewOwner = originalOwner.DeepClone();
+            var clonedOwner = originalOwner.DeepClone();
 
             // Passes only if the clone holds its own name string, not the original's reference.
-            Assert.False(ReferenceEquals(originalOwner.Name, catsNewOwner.Name));
+            Assert.False(ReferenceEquals(originalOwner.Name, clonedOwner.Name));
         }
 
         [Test]
